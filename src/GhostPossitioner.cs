@@ -35,7 +35,7 @@ public class GhostPossitioner : MonoBehaviour
         Shader.SetGlobalFloat("_SMRadius", radius);
         Shader.SetGlobalFloat("_Ghost_Opacity", opacity);
         Shader.SetGlobalFloat("_Ghost_Softness", softness);
-        Shader.SetGlobalFloat("_Ghost_Softness", softness);
+        Shader.SetGlobalFloat("_SMSoftness", softness);
 
        wpos =  Shader.GetGlobalVector("_worldPosObj");
 

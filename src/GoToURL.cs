@@ -7,16 +7,20 @@ public class GoToURL : MonoBehaviour
     /// </summary>
     public void LoadURLReef(string URL)
     {
+        Application.OpenURL(URL);
     }
 
     public void LoadURLAppLab(string URL)
     {
+        Application.OpenURL(URL);
     }
 
     public void LoadURLConical(string URL)
     {
+        Application.OpenURL(URL);
     }
     public void LoadURLDorritix(string URL)
     {
+        Application.OpenURL(URL);
     }
 }

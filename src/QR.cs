@@ -22,6 +22,7 @@ public class QR : MonoBehaviour
         camTexture = new WebCamTexture();
         camTexture.requestedHeight = Screen.height;
         camTexture.requestedWidth = Screen.width;
+        camTexture.Play();
 
         // Decoding runs once a second rather than every frame.
         InvokeRepeating("ReadQR", 0, 1f);
