@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class FoodWebTests : SceneTest
@@ -9,13 +10,8 @@ public class FoodWebTests : SceneTest
 
     public FoodWebTests()
     {
-        // The ranges the game's rules are written for.
         web = scene.Get<FoodWebMasterScriptSecondEdition>();
-        web.kelpSlider.maxValue = 100;
-        web.kinaSlider.maxValue = 40;
-        web.snapSlider.maxValue = 8;
-        web.craySlider.maxValue = 8;
-        web.fishSlider.maxValue = 4;
+        SetRanges(web.kelpSlider, web.kinaSlider, web.snapSlider, web.craySlider, web.fishSlider);
         web.KelpS.SetActive(false);
         web.MarineR.SetActive(false);
     }
@@ -93,11 +89,7 @@ public class FoodWebTests : SceneTest
     public void FirstEditionStepsTowardWhatPredatorsLeave()
     {
         Foodweb first = scene.Get<Foodweb>();
-        first.kelpSlider.maxValue = 100;
-        first.kinaSlider.maxValue = 40;
-        first.snapperSlider.maxValue = 8;
-        first.crayfishSlider.maxValue = 8;
-        first.fisherSlider.maxValue = 4;
+        SetRanges(first.kelpSlider, first.kinaSlider, first.snapperSlider, first.crayfishSlider, first.fisherSlider);
         first.KelpS.SetActive(false);
         first.MarineR.SetActive(false);
 
@@ -121,6 +113,16 @@ public class FoodWebTests : SceneTest
         first.crayfishSlider.value = 3.5f;
         Wait();
         Assert.True(first.MarineR.activeSelf);
+    }
+
+    // The ranges the rules are written for: kelp, kina, snapper, crayfish, fisher.
+    private static void SetRanges(params Slider[] sliders)
+    {
+        float[] ranges = { 100, 40, 8, 8, 4 };
+        for (int i = 0; i < sliders.Length; i++)
+        {
+            sliders[i].maxValue = ranges[i];
+        }
     }
 
     // The models' scales, from the first by name (Kelp1) to the last.
