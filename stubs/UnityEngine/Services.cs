@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: the components and services the app's scripts call. The phone's
-// browser is standard output, and audio only keeps its playing state.
+// browser is standard output, and audio only keeps its playing state. The frame loop (Engine) is in
+// MonoBehaviour.cs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
