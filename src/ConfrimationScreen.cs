@@ -112,9 +112,7 @@ public class ConfrimationScreen : MonoBehaviour
                 Lob4Confirmer.SetActive(false);
             }
 
-            // Pfish is not checked here, so with only Pfish locked the Lob scenes are hidden and
-            // the Lob confirmers are shown.
-            if (!LobMarkerLocked && !FwebMarkerLocked && !OacidMarkerLocked) //If no markers are set, set lob scenes inactive
+            if (!LobMarkerLocked && !FwebMarkerLocked && !OacidMarkerLocked && !PfishMarkerLocked) //If no markers are set, set lob scenes inactive
             {
                 Lob1Scene.SetActive(false);
                 Lob2Scene.SetActive(false);
@@ -129,8 +127,8 @@ public class ConfrimationScreen : MonoBehaviour
                 Lob4Confirmer.SetActive(true);
             }
 
-            // && binds tighter than ||, so this reads as (!Lob && Fweb) || (!Lob && Oacid).
-            if (!LobMarkerLocked && FwebMarkerLocked || (!LobMarkerLocked && OacidMarkerLocked)) // If lob is not set but Foodweb or Oacid is set then disable lob scenes and confirmers
+            // && binds tighter than ||, so this reads as (!Lob && Fweb) || (!Lob && Oacid) || (!Lob && Pfish).
+            if (!LobMarkerLocked && FwebMarkerLocked || (!LobMarkerLocked && OacidMarkerLocked) || (!LobMarkerLocked && PfishMarkerLocked)) // If lob is not set but Foodweb, Oacid or Pfish is set then disable lob scenes and confirmers
             {
                 Lob1Scene.SetActive(false);
                 Lob2Scene.SetActive(false);
@@ -154,9 +152,7 @@ public class ConfrimationScreen : MonoBehaviour
 
             }
 
-            // Oacid and Fweb only look at each other. Their confirmers show whenever neither is
-            // locked, including while Lob or Pfish is locked.
-            if (!OacidMarkerLocked && !FwebMarkerLocked) //Oacid and FWEB marker not set, turn off Oacid scenes and activate confirmer
+            if (!OacidMarkerLocked && !FwebMarkerLocked && !LobMarkerLocked && !PfishMarkerLocked) //Oacid and FWEB marker not set, turn off Oacid scenes and activate confirmer
             {
                 OacidScenes.SetActive(false); ;
                 OacidConfirmer.SetActive(true);
@@ -164,8 +160,8 @@ public class ConfrimationScreen : MonoBehaviour
 
             }
 
-            // When Fweb is locked, the Oacid confirmer is hidden as well as its scenes.
-            if (!OacidMarkerLocked && FwebMarkerLocked) // Oacid not set but FWEB is, disable all scenes and confirmer
+            // When another marker is locked, the Oacid confirmer is hidden as well as its scenes.
+            if (!OacidMarkerLocked && (FwebMarkerLocked || LobMarkerLocked || PfishMarkerLocked)) // Oacid not set but another marker is, disable all scenes and confirmer
             {
                 OacidScenes.SetActive(false);
                 OacidConfirmer.SetActive(false);
@@ -181,15 +177,15 @@ public class ConfrimationScreen : MonoBehaviour
 
             }
 
-            if (!FwebMarkerLocked && !OacidMarkerLocked) // no marker is set make fweb confirmer active and make sure fweb scenes are off
+            if (!FwebMarkerLocked && !OacidMarkerLocked && !LobMarkerLocked && !PfishMarkerLocked) // no marker is set make fweb confirmer active and make sure fweb scenes are off
             {
                 FwebScenes.SetActive(false);
                 FwebConfirmer.SetActive(true);
 
             }
 
-            // When Oacid is locked, the Fweb confirmer is hidden as well as its scenes.
-            if (!FwebMarkerLocked && OacidMarkerLocked) // if onl Oicd is set, disable fweb scenes and confirmer
+            // When another marker is locked, the Fweb confirmer is hidden as well as its scenes.
+            if (!FwebMarkerLocked && (OacidMarkerLocked || LobMarkerLocked || PfishMarkerLocked)) // if another marker is set, disable fweb scenes and confirmer
 
             {
                 FwebScenes.SetActive(false);
@@ -218,8 +214,7 @@ public class ConfrimationScreen : MonoBehaviour
 
             }
 
-            // Lob is not checked here, so with only Lob locked the Pfish confirmers stay visible.
-            if (!PfishMarkerLocked && !FwebMarkerLocked && !OacidMarkerLocked) // no markers locked, Pfish scenes disabled and confirmers set active
+            if (!PfishMarkerLocked && !FwebMarkerLocked && !OacidMarkerLocked && !LobMarkerLocked) // no markers locked, Pfish scenes disabled and confirmers set active
             {
                 PfishPScene.SetActive(false);
                 PfishTScene.SetActive(false);
@@ -238,8 +233,8 @@ public class ConfrimationScreen : MonoBehaviour
                 PfishIConfirmer.SetActive(true);
             }
 
-            // Same precedence as the Lob case: (!Pfish && Fweb) || (!Pfish && Oacid).
-            if (!PfishMarkerLocked && FwebMarkerLocked || (!PfishMarkerLocked && OacidMarkerLocked)) // other markers locked but fish is not, make sure markers and fish are disabled
+            // Same precedence as the Lob case: (!Pfish && Fweb) || (!Pfish && Oacid) || (!Pfish && Lob).
+            if (!PfishMarkerLocked && FwebMarkerLocked || (!PfishMarkerLocked && OacidMarkerLocked) || (!PfishMarkerLocked && LobMarkerLocked)) // other markers locked but fish is not, make sure markers and fish are disabled
             {
                 PfishPScene.SetActive(false);
                 PfishTScene.SetActive(false);

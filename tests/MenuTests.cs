@@ -45,7 +45,8 @@ public class MenuTests : SceneTest
 
         Wait(0.3f);
         Assert.Equal(new[] { "ConfrimationScreen.Lob1Scene", "ConfrimationScreen.Lob4Scene", "ConfrimationScreen.LobUIScene" },
-            Active(confirm.Lob1Scene, confirm.Lob4Scene, confirm.LobUIScene, confirm.Lob1Confirmer, confirm.Lob4Confirmer));
+            Active(confirm.Lob1Scene, confirm.Lob4Scene, confirm.LobUIScene, confirm.Lob1Confirmer, confirm.Lob4Confirmer,
+                confirm.PfishPConfirmer, confirm.PfishIConfirmer, confirm.OacidConfirmer, confirm.FwebConfirmer));
 
         confirm.Back();
         Wait();
@@ -57,6 +58,12 @@ public class MenuTests : SceneTest
         Assert.Equal(new[] { "ConfrimationScreen.FwebScenes" },
             Active(confirm.FwebScenes, confirm.FwebConfirmer, confirm.Lob1Scene, confirm.Lob1Confirmer, confirm.PfishPScene,
                 confirm.PfishUIScene, confirm.PfishPConfirmer, confirm.OacidConfirmer, confirm.OacidScenes));
+
+        confirm.PfishConfirmation();
+        Wait();
+        Assert.Equal(new[] { "ConfrimationScreen.PfishPScene", "ConfrimationScreen.PfishUIScene" },
+            Active(confirm.PfishPScene, confirm.PfishUIScene, confirm.PfishPConfirmer, confirm.Lob1Scene, confirm.Lob1Confirmer,
+                confirm.FwebScenes, confirm.FwebConfirmer, confirm.OacidConfirmer));
     }
 
     [Fact]
