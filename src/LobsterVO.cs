@@ -43,13 +43,9 @@ public class LobsterVO : MonoBehaviour
         //Lobster 1
         if (GhostKey1.activeSelf == true && canvasKey1.GetComponent<Canvas>().enabled == true && canvasKey1.activeSelf == true && lobPlayed1 == false)
         {
-            // Starting one lobster clears the other flags. A lobster that is still visible can
-            // then replay on a later frame without first being hidden.
+            // Each lobster's flag is its own, so a lobster that stays visible plays its clip once.
             LobPlay1();
             lobPlayed1 = true;
-            lobPlayed2 = false;
-            lobPlayed3 = false;
-            lobPlayed4 = false;
         }
         // Hiding the ghost or the canvas stops the clip and re-arms it, so showing it again
         // restarts from the beginning.
@@ -62,10 +58,7 @@ public class LobsterVO : MonoBehaviour
         if (GhostKey2.activeSelf == true && canvasKey2.GetComponent<Canvas>().enabled == true && canvasKey2.activeSelf == true && lobPlayed2 == false)
         {
             LobPlay2();
-            lobPlayed1 = false;
             lobPlayed2 = true;
-            lobPlayed3 = false;
-            lobPlayed4 = false;
         }
         if (GhostKey2.activeSelf == false || canvasKey2.GetComponent<Canvas>().enabled == false || canvasKey2.activeSelf == false)
         {
@@ -76,10 +69,7 @@ public class LobsterVO : MonoBehaviour
         if (GhostKey3.activeSelf == true && canvasKey3.GetComponent<Canvas>().enabled == true && canvasKey3.activeSelf == true && lobPlayed3 == false)
         {
             LobPlay3();
-            lobPlayed1 = false;
-            lobPlayed2 = false;
             lobPlayed3 = true; ;
-            lobPlayed4 = false;
         }
         if (GhostKey3.activeSelf == false || canvasKey3.GetComponent<Canvas>().enabled == false || canvasKey3.activeSelf == false)
         {
@@ -90,9 +80,6 @@ public class LobsterVO : MonoBehaviour
         if (GhostKey4.activeSelf == true && canvasKey4.GetComponent<Canvas>().enabled == true && canvasKey4.activeSelf == true && lobPlayed4 == false)
         {
             LobPlay4();
-            lobPlayed1 = false;
-            lobPlayed2 = false;
-            lobPlayed3 = false;
             lobPlayed4 = true;
         }
         if (GhostKey4.activeSelf == false || canvasKey4.GetComponent<Canvas>().enabled == false || canvasKey4.activeSelf == false)

@@ -54,15 +54,9 @@ public class PlasticVocal : MonoBehaviour
     {
         if (Key1.GetComponent<Canvas>().enabled == true && Key1.activeSelf == true && Scene1.activeSelf == true && played1 == true)
         {
-            // Starting one clip sets every other flag back to true. This lets another
-            // still-visible scene restart its clip on a later frame.
+            // Each scene's flag is its own, so a scene that stays visible plays its clip once.
             Play1();
             played1 = false;
-            played2 = true;
-            played3 = true;
-            played4 = true;
-            played5 = true;
-            played6 = true;
         }
         // Losing the key, its canvas or the scene stops the clip and allows it to play again from
         // the beginning next time.
@@ -74,12 +68,7 @@ public class PlasticVocal : MonoBehaviour
         if (Key2.GetComponent<Canvas>().enabled == true && Key2.activeSelf == true && Scene2.activeSelf == true && played2 == true)
         {
             Play2();
-            played1 = true;
             played2 = false;
-            played3 = true;
-            played4 = true;
-            played5 = true;
-            played6 = true;
         }
         if (Key2.activeSelf == false || Key2.GetComponent<Canvas>().enabled == false || Scene2.activeSelf == false)
         {
@@ -89,12 +78,7 @@ public class PlasticVocal : MonoBehaviour
         if (Key3.GetComponent<Canvas>().enabled == true && Key3.activeSelf == true && Scene3.activeSelf == true && played3 == true)
         {
             Play3();
-            played1 = true;
-            played2 = true;
             played3 = false;
-            played4 = true;
-            played5 = true;
-            played6 = true;
         }
         if (Key3.activeSelf == false || Key3.GetComponent<Canvas>().enabled == false || Scene3.activeSelf == false)
         {
@@ -104,12 +88,7 @@ public class PlasticVocal : MonoBehaviour
         if (Key4.GetComponent<Canvas>().enabled == true && Key4.activeSelf == true && Scene4.activeSelf == true && played4 == true)
         {
             Play4();
-            played1 = true;
-            played2 = true;
-            played3 = true;
             played4 = false;
-            played5 = true;
-            played6 = true;
         }
         if (Key4.activeSelf == false || Key4.GetComponent<Canvas>().enabled == false || Scene4.activeSelf == false)
         {
@@ -119,12 +98,7 @@ public class PlasticVocal : MonoBehaviour
         if (Key5.GetComponent<Canvas>().enabled == true && Key5.activeSelf == true && Scene5.activeSelf == true && played5 == true)
         {
             Play5();
-            played1 = true;
-            played2 = true;
-            played3 = true;
-            played4 = true;
             played5 = false;
-            played6 = true;
         }
         if (Key5.activeSelf == false || Key5.GetComponent<Canvas>().enabled == false || Scene5.activeSelf == false)
         {
@@ -134,11 +108,6 @@ public class PlasticVocal : MonoBehaviour
         if (Key6.GetComponent<Canvas>().enabled == true && Key6.activeSelf == true && Scene6.activeSelf == true && played6 == true)
         {
             Play6();
-            played1 = true;
-            played2 = true;
-            played3 = true;
-            played4 = true;
-            played5 = true;
             played6 = false;
         }
         if (Key6.activeSelf == false || Key6.GetComponent<Canvas>().enabled == false || Scene6.activeSelf == false)

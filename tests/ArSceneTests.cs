@@ -49,6 +49,15 @@ public class ArSceneTests : SceneTest
         narration.GhostKey1.SetActive(false);
         Wait();
         Assert.False(narration.LobAudio1.isPlaying);
+
+        // Two lobsters shown at once: each clip plays once, and does not start again when it ends.
+        narration.GhostKey1.SetActive(true);
+        narration.canvasKey2.GetComponent<Canvas>().enabled = true;
+        Wait();
+        Assert.True(narration.LobAudio1.isPlaying && narration.LobAudio2.isPlaying);
+        narration.LobAudio1.Stop();
+        Wait();
+        Assert.False(narration.LobAudio1.isPlaying);
     }
 
     [Fact]
@@ -60,6 +69,15 @@ public class ArSceneTests : SceneTest
         Assert.True(narration.audio1.isPlaying);
 
         narration.Scene1.SetActive(false);
+        Wait();
+        Assert.False(narration.audio1.isPlaying);
+
+        // Two scenes shown at once: each clip plays once, and does not start again when it ends.
+        narration.Scene1.SetActive(true);
+        narration.Key2.GetComponent<Canvas>().enabled = true;
+        Wait();
+        Assert.True(narration.audio1.isPlaying && narration.audio2.isPlaying);
+        narration.audio1.Stop();
         Wait();
         Assert.False(narration.audio1.isPlaying);
     }
