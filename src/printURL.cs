@@ -8,6 +8,6 @@ public class printURL : MonoBehaviour
     public void LoadURL(string URL)
     {
         Debug.Log(" Button ");
-        Application.OpenURL("https://i.pinimg.com/originals/ec/a7/bb/eca7bbb2d6ca3ccfa54aa779fadc5c70.jpg");
+        Application.OpenURL(URL);
     }
 }

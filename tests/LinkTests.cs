@@ -53,8 +53,8 @@ public class LinkTests : SceneTest
         });
         Assert.Equal(Enumerable.Range(1, 4).Select(i => "OpenURL https://example.org/" + i), output.Split('\n', StringSplitOptions.RemoveEmptyEntries));
 
-        output = Output(() => scene.Get<printURL>().LoadURL(""));
-        Assert.StartsWith(" Button \nOpenURL https://", output);
+        output = Output(() => scene.Get<printURL>().LoadURL("https://example.org/5"));
+        Assert.Equal(new[] { " Button ", "OpenURL https://example.org/5" }, output.Split('\n', StringSplitOptions.RemoveEmptyEntries));
     }
 
     private static string[] Prompts()
