@@ -63,6 +63,9 @@ public class Scene
             }
         }
 
+        // GhostPossitioner sits on an object drawn with the wall's material.
+        scene.Get<GhostPossitioner>().gameObject.AddComponent<Renderer>().sharedMaterial = new Material();
+
         // The food web's models.
         foreach (string tag in ModelTags)
         {

@@ -24,7 +24,7 @@ public class GhostPossitioner : MonoBehaviour
 
     private void Start()
     {
-        masterMaterial = GetComponent<Material>();
+        masterMaterial = GetComponent<Renderer>().sharedMaterial;
         wPosition = ghostPositioner.transform.position;
 
         // Globals reach every shader that reads these names, so one positioner drives all of them.

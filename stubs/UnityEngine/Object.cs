@@ -126,6 +126,11 @@ namespace UnityEngine
 
         public T GetComponent<T>()
         {
+            // As in the engine, only components and interfaces can be asked for.
+            if (!typeof(Component).IsAssignableFrom(typeof(T)) && !typeof(T).IsInterface)
+            {
+                throw new ArgumentException(typeof(T).Name + " is not a component");
+            }
             return components.OfType<T>().FirstOrDefault();
         }
 

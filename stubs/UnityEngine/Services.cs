@@ -59,6 +59,7 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public bool enabled { get; set; } = true;
+        public Material sharedMaterial { get; set; }
     }
 
     public class Material : Object
