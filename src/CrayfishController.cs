@@ -49,9 +49,7 @@ public class CrayfishController : MonoBehaviour
 
             }
 
-            // When cray - i is exactly 0, neither branch sets the scale, so the model keeps its
-            // previous size.
-            if (fWeb.cray - i < 0)
+            if (fWeb.cray - i <= 0)
             {
                 crayfishArray[i].transform.localScale = Vector3.zero;
 

@@ -49,8 +49,7 @@ public class FisherController : MonoBehaviour
 
             }
 
-            // When fish - i is exactly 0, the model keeps its previous scale.
-            if (fWeb.fish - i < 0)
+            if (fWeb.fish - i <= 0)
             {
                 fisherArray[i].transform.localScale = Vector3.zero;
 

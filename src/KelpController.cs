@@ -36,9 +36,7 @@ public class KelpController : MonoBehaviour
             {
                 kelpArray[i].transform.localScale = Vector3.one;
             }
-            // When kelp minus i is exactly 0, neither size branch runs, so that model keeps its
-            // previous scale.
-            if (fWeb.kelp - i < 0)
+            if (fWeb.kelp - i <= 0)
             {
                 kelpArray[i].transform.localScale = Vector3.zero;
             }

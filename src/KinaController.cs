@@ -36,9 +36,7 @@ public class KinaController : MonoBehaviour
             {
                 kinaArray[i].transform.localScale = Vector3.one;
             }
-            // When kina minus i is exactly 0, neither size branch runs, so that model keeps its
-            // previous scale.
-            if (fWeb.kina - i < 0)
+            if (fWeb.kina - i <= 0)
             {
                 kinaArray[i].transform.localScale = Vector3.zero;
             }
