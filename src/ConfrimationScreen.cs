@@ -154,7 +154,7 @@ public class ConfrimationScreen : MonoBehaviour
 
             if (!OacidMarkerLocked && !FwebMarkerLocked && !LobMarkerLocked && !PfishMarkerLocked) //Oacid and FWEB marker not set, turn off Oacid scenes and activate confirmer
             {
-                OacidScenes.SetActive(false); ;
+                OacidScenes.SetActive(false);
                 OacidConfirmer.SetActive(true);
 
 

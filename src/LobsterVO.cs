@@ -69,7 +69,7 @@ public class LobsterVO : MonoBehaviour
         if (GhostKey3.activeSelf == true && canvasKey3.GetComponent<Canvas>().enabled == true && canvasKey3.activeSelf == true && lobPlayed3 == false)
         {
             LobPlay3();
-            lobPlayed3 = true; ;
+            lobPlayed3 = true;
         }
         if (GhostKey3.activeSelf == false || canvasKey3.GetComponent<Canvas>().enabled == false || canvasKey3.activeSelf == false)
         {
