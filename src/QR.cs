@@ -39,17 +39,17 @@ public class QR : MonoBehaviour
             // still on screen.
             if (result != null && popped.Length == 0)
             {
-                Image bgObject = Instantiate(bgPrefab, transform.position, transform.rotation) as Image;
+                Image bgObject = Instantiate(bgPrefab, transform.position, transform.rotation);
                 bgObject.transform.SetParent(parentalCanvas.transform, false);
-                Text textObject = Instantiate(textPrefab, transform.position, transform.rotation) as Text;
+                Text textObject = Instantiate(textPrefab, transform.position, transform.rotation);
                 textObject.transform.SetParent(parentalCanvas.transform, false);
                 // saved holds the last decoded text, and the Yes button opens that text.
                 textObject.text = "Go to" + result.Text + "?";
-                Button buttonObject = Instantiate(yesPrefab, transform.position, transform.rotation) as Button;
+                Button buttonObject = Instantiate(yesPrefab, transform.position, transform.rotation);
                 buttonObject.transform.SetParent(parentalCanvas.transform, false);
                 Button yesButton = buttonObject.GetComponent<Button>();
                 yesButton.onClick.AddListener(GoToLink);
-                Button buttonObject2 = Instantiate(noPrefab, transform.position, transform.rotation) as Button;
+                Button buttonObject2 = Instantiate(noPrefab, transform.position, transform.rotation);
                 buttonObject2.transform.SetParent(parentalCanvas.transform, false);
                 Button noButton = buttonObject2.GetComponent<Button>();
                 noButton.onClick.AddListener(KillPrefab);
