@@ -19,12 +19,12 @@ public class CrayfishController : MonoBehaviour
         crayfishArray = GameObject.FindGameObjectsWithTag("Crayfish");
 
         // order the crayfish by name
-        crayfishArray = (from fishArray in crayfishArray orderby fishArray.name select fishArray).ToArray();
+        crayfishArray = (from crayfish in crayfishArray orderby crayfish.name select crayfish).ToArray();
 
         // sets all the crayfish to a scale of 0
-        foreach (GameObject crayfishScale in crayfishArray)
+        foreach (GameObject crayfish in crayfishArray)
         {
-            crayfishScale.transform.localScale = Vector3.zero;
+            crayfish.transform.localScale = Vector3.zero;
         }
 
     }

@@ -19,12 +19,12 @@ public class FisherController : MonoBehaviour
         fisherArray = GameObject.FindGameObjectsWithTag("Fisher");
 
         // order the fisher by name
-        fisherArray = (from fisherArray in fisherArray orderby fisherArray.name select fisherArray).ToArray();
+        fisherArray = (from fisher in fisherArray orderby fisher.name select fisher).ToArray();
 
         // sets all the fisher to a scale of 0
-        foreach (GameObject fisherScale in fisherArray)
+        foreach (GameObject fisher in fisherArray)
         {
-            fisherScale.transform.localScale = Vector3.zero;
+            fisher.transform.localScale = Vector3.zero;
         }
 
     }

@@ -13,7 +13,7 @@ public class KelpController : MonoBehaviour
     {
 
         // Sorting by name fixes the order in which the models fill up.
-        kelpArray = GameObject.FindGameObjectsWithTag("Kelp").OrderBy(kelpArray => kelpArray.name).ToArray();
+        kelpArray = GameObject.FindGameObjectsWithTag("Kelp").OrderBy(kelp => kelp.name).ToArray();
 
         foreach (GameObject kelp in kelpArray)
         {

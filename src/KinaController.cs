@@ -12,7 +12,7 @@ public class KinaController : MonoBehaviour
     void Start()
     {
         // Sorting by name fixes the order in which the models fill up.
-        kinaArray = GameObject.FindGameObjectsWithTag("Kina").OrderBy(kinaArray => kinaArray.name).ToArray();
+        kinaArray = GameObject.FindGameObjectsWithTag("Kina").OrderBy(kina => kina.name).ToArray();
 
         foreach (GameObject kina in kinaArray)
         {
